@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+
+namespace VersionUp1._1._0
+{
+    public partial class ProgressPanel : PanelBase
+    {
+
+        private bool m_blResult = true;
+        public bool Result
+        {
+            get { return m_blResult; }
+        }
+
+        public ProgressPanel()
+        {
+            InitializeComponent();
+            titleLabel.Text = "関連ファイルのアップデートを実行しています";
+        }
+
+        /// <summary>
+        /// Runs on a worker thread. The path arrives as object because Thread.Start passes one
+        /// object argument.
+        /// </summary>
+        public void ProcessStart(object objPath)
+        {
+            string strPath = (string)objPath;
+
+            // ログイン処理
+            VersionUp1._1._0.Proc.LoginData LoginData = new VersionUp1._1._0.Proc.LoginData();
+            // If the old login cannot be read, nothing is migrated and Result stays true.
+            if (VersionUp1._1._0.Proc.LoginFile.GetLoginData(strPath, ref LoginData))
+            {
+                List<VersionUp1._1._0.Proc.LoginData> lstLoginData = new List<VersionUp1._1._0.Proc.LoginData>();
+                lstLoginData.Add(LoginData);
+                if (!VersionUp1._1._0.Proc.LoginFile.SetLoginData(strPath, lstLoginData))
+                {
+                    // Rollback writes the single-record format back and removes the per-ID entry
+                    // folder built so far.
+                    recoverVersion(strPath, LoginData);
+                    m_blResult = false;
+                    return;
+                }
+                // ブログデータ統合
+                List<string> lstPath = VersionUp1._1._0.Proc.EntryFile.GetEntryList(strPath);
+                // An empty entry list skips straight to deleting the old folders.
+                for (int i = 0; i < lstPath.Count; i++)
+                {
+                    VersionUp1._1._0.Proc.EntryData entryData = new VersionUp1._1._0.Proc.EntryData();
+                    if (!VersionUp1._1._0.Proc.EntryFile.GetEntryData(strPath, lstPath[i], ref entryData))
+                    {
+                        recoverVersion(strPath, LoginData);
+                        m_blResult = false;
+                        return;
+                    }
+                    if (!VersionUp1._1._0.Proc.EntryFile.SetNewEntryData(strPath, LoginData.LoginID, entryData))
+                    {
+                        recoverVersion(strPath, LoginData);
+                        m_blResult = false;
+                        return;
+                    }
+                }
+                //ブログデータの削除
+                VersionUp1._1._0.Proc.EntryFile.DeleteDirectory(LoginData.LoginID, strPath);
+            }
+
+            m_blResult = true;
+        }
+
+        //元に戻す
+        private void recoverVersion(string strPath, VersionUp1._1._0.Proc.LoginData loginData)
+        {
+            VersionUp1._1._0.Proc.LoginFile.SetLoginData(strPath, loginData);
+            VersionUp1._1._0.Proc.EntryFile.DeleteNewDirectory(loginData.LoginID, strPath);
+        }
+    }
+}
