@@ -170,7 +170,7 @@ namespace FileProc
         /// <param name="fileKind">指定ファイル種別</param>
         /// <param name="strParam">引数のパス</param>
         /// <returns>指定ファイル種別のパス</returns>
-        public static string GetFilePath(FileKind fileKind,string[] strParam)
+        public static string GetFilePath(FileKind fileKind, params string[] strParam)
         {
             // ファイル格納先までの親パス取得
             string strPath = Directory.GetParent(System.Windows.Forms.Application.ExecutablePath).FullName + FILE_PATH;

@@ -17,7 +17,7 @@ namespace Replace
         /// <summary>文字色（始）定数</summary>
         private const string FONTCOLOR_START = "<font color=";
         /// <summary>代替テキスト 定数</summary>
-        private const string ALT_START = " alt=\"";
+        private const string ALT_START = "\" alt=\"";
 
         /// <summary>太字 定数</summary>
         private const string BOLD_START = "<strong>";

@@ -253,7 +253,7 @@ namespace FileProc.Proc
         //-----------------------------------------------------
         private static string initializeEntry(string strID)
         {
-            return FilePath.GetFilePath(FilePath.FileKind.ENTRY, strID);
+            return FilePath.GetFilePath(FilePath.FileKind.ENTRY_ADDID, strID);
         }
 
         //-----------------------------------------------------

@@ -20,7 +20,7 @@ namespace FileProc.Proc
         public static bool SaveImageFile(string strID, List<ImageData> lstData)
         {
             // 保存先フォルダのパス生成
-            string strSaveDir = FilePath.GetFilePath(FilePath.FileKind.IMAGE, strID);
+            string strSaveDir = FilePath.GetFilePath(FilePath.FileKind.IMAGE_DATE, strID);
 
             // ファイル移動クラスのインスタンス化
             FileMove fileMove = new FileMove(FileMove.MoveIdx.ImageBackUp, strSaveDir);
@@ -48,7 +48,7 @@ namespace FileProc.Proc
                 string strExt = imageData.ImageURL.Split('.')[imageData.ImageURL.Split('.').Length - 1];
 
                 // 保存先のパス生成
-                string strSavePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE, strID, imageData.Year, imageData.Month);
+                string strSavePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE_DATE, strID, imageData.Year, imageData.Month);
                 // The list index names the file, so the order of lstData decides which image gets
                 // which name; e.g. index 3 with "a/b.png" gives "3.png".
                 strSavePath += i.ToString() + "." + strExt;

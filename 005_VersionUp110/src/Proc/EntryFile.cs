@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using FileProc;
 
 namespace VersionUp1._1._0.Proc
 {
@@ -322,10 +323,8 @@ namespace VersionUp1._1._0.Proc
 
             //Entryファイル名の取得
             DateTime dtp = entryData.DateTimeData;
-            // "hh" is the 12-hour clock, so 15:07:09 and 03:07:09 on the same day produce the same
-            // name part "030709".
             string strFileName = entryData.Title + "-" + entryData.Theme + "-"
-                                + dtp.ToString("yyyyMMddhhmmss");
+                                + dtp.ToString("yyyyMMddHHmmss");
 
             //年月パスの取得
             strDirPath = strDirPath + dtp.ToString("yyyyMM") + "/";

@@ -1,0 +1,60 @@
+using System.IO;
+using System.Xml;
+using VersionUp1._1._0;
+using Xunit;
+
+namespace Tests
+{
+    public class VersionUpTests
+    {
+        private static string makeInstall(string strBadEntry)
+        {
+            string strPath = Path.Combine(Path.GetTempPath(), "v10-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(strPath + "/file/entry/200901");
+            File.WriteAllText(strPath + "/file/Login.xml", "<?xml version=\"1.0\"?><LoginData><LoginID>user-a</LoginID><LoginPassword>pass1234</LoginPassword></LoginData>");
+            File.WriteAllLines(strPath + "/file/entry/200901/初日-日記-20090102150709.txt",
+                new string[] { "2009-01-02 15:07:09", "初日", "日記", "100", "", "本文" });
+            if (strBadEntry != null)
+            {
+                File.WriteAllLines(strPath + "/file/entry/200901/" + strBadEntry + ".txt",
+                    new string[] { "壊れた日付", "t", "t", "1", "", "b" });
+            }
+            return strPath;
+        }
+
+        private static string rootName(string strPath)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(strPath + "/file/Login.xml");
+            return doc.DocumentElement.Name;
+        }
+
+        [Fact]
+        public void ProcessStart_MovesEntriesIntoAccountFolder()
+        {
+            string strPath = makeInstall(null);
+            ProgressPanel panel = new ProgressPanel();
+            panel.ProcessStart(strPath);
+
+            Assert.True(panel.Result);
+            Assert.Equal("ArrayOfLoginData", rootName(strPath));
+            Assert.True(File.Exists(strPath + "/file/entry/user-a/200901/初日-日記-20090102150709.txt"));
+            Assert.Equal(new string[] { strPath + "/file/entry/user-a" }, Directory.GetDirectories(strPath + "/file/entry"));
+            Directory.Delete(strPath, true);
+        }
+
+        [Fact]
+        public void ProcessStart_PutsThingsBackWhenAnEntryFails()
+        {
+            string strPath = makeInstall("壊れ-日記-20090103000000");
+            ProgressPanel panel = new ProgressPanel();
+            panel.ProcessStart(strPath);
+
+            Assert.False(panel.Result);
+            Assert.Equal("LoginData", rootName(strPath));
+            Assert.False(Directory.Exists(strPath + "/file/entry/user-a"));
+            Assert.True(File.Exists(strPath + "/file/entry/200901/初日-日記-20090102150709.txt"));
+            Directory.Delete(strPath, true);
+        }
+    }
+}
