@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using FileProc.Data;
-using HtmlProc.Data;
 using HtmlProc.Browser;
 
 namespace Editor.Proc
