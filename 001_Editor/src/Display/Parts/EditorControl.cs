@@ -686,25 +686,25 @@ namespace Editor.Display.Parts
             switch (m_entryData.SetCheck())
             {
                 #region switch - enum CheckState
-                case EntryData.CheckState.EntryNull:
+                case EntryData.CheckState.NoEntry:
                     {
                         MessageBox.Show("記事本文が未入力です");
                         blRet = false;
                         break;
                     }
-                case EntryData.CheckState.ThemeNull:
+                case EntryData.CheckState.NoTheme:
                     {
                         MessageBox.Show("テーマが未選択です");
                         blRet = false;
                         break;
                     }
-                case EntryData.CheckState.TitleNull:
+                case EntryData.CheckState.NoTitle:
                     {
                         MessageBox.Show("タイトルが未入力です");
                         blRet = false;
                         break;
                     }
-                case EntryData.CheckState.Over:
+                case EntryData.CheckState.OverTitle:
                     {
                         MessageBox.Show("タイトルが入力数をオーバーしています");
                         blRet = false;

@@ -184,7 +184,7 @@ namespace Editor.Display.Parts
             }
             else
             {
-                Proc.DataManager._HeaderFooterData._UseHeaderFlg = HeaderFooterData.UseFlg.NotUse;
+                Proc.DataManager._HeaderFooterData._UseHeaderFlg = HeaderFooterData.UseFlg.NonUse;
             }
 
             if (footerCheckBox.Checked)
@@ -193,7 +193,7 @@ namespace Editor.Display.Parts
             }
             else
             {
-                Proc.DataManager._HeaderFooterData._UseFooterFlg = HeaderFooterData.UseFlg.NotUse;
+                Proc.DataManager._HeaderFooterData._UseFooterFlg = HeaderFooterData.UseFlg.NonUse;
             }
             if (!HeaderFooterFile.SetHeaderFooterData(Proc.DataManager._HeaderFooterData))
             {
