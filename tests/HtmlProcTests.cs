@@ -54,6 +54,7 @@ namespace Tests
         public void PreviewAndDraft_ReachTheServiceWithTheFields()
         {
             ExWebBrowser browser = login("user-b", "secret99");
+            int iPosted = StubServer.Posted("user-b").Length;
             WriteProcess preview = new WriteProcess(browser, false);
             Assert.True(preview.WriteConnect());
             Assert.True(preview.WritePreview("見出し", "201", "<strong>本文</strong>", "2009-01-02 03:04:05"));
@@ -61,15 +62,15 @@ namespace Tests
             Assert.Contains("<h1 class=\"title\">見出し</h1>", strPreview);
             Assert.Contains("テーマ：雑記", strPreview);
             Assert.Contains("<strong>本文</strong>", strPreview);
-            Assert.Empty(StubServer.Posted("user-b"));
+            Assert.Equal(iPosted, StubServer.Posted("user-b").Length);
 
             WriteProcess draft = new WriteProcess(browser, true);
             Assert.True(draft.WritePublic("見出し", "201", "一行目\r\n二行目", "2009-01-02 03:04:05", true, false));
             Assert.False(draft.WritePublic("見出し", "999", "本文", "2009-01-02 03:04:05", false, false));
             string[] strPosted = StubServer.Posted("user-b");
-            Assert.Single(strPosted);
+            Assert.Equal(iPosted + 1, strPosted.Length);
             XmlDocument doc = new XmlDocument();
-            doc.Load(strPosted[0]);
+            doc.Load(strPosted[iPosted]);
             Assert.Equal("一行目\r\n二行目", doc.SelectSingleNode("Entry/entry_text").InnerText);
             Assert.Equal("201", doc.SelectSingleNode("Entry/theme_id").InnerText);
             Assert.Equal("1", doc.SelectSingleNode("Entry/comment_flg").InnerText);

@@ -38,7 +38,9 @@ namespace Tests
         public static string[] Posted(string strID)
         {
             string strDir = Path.Combine(DataDir, "posted/" + strID);
-            return Directory.Exists(strDir) ? Directory.GetFiles(strDir) : new string[0];
+            string[] strFiles = Directory.Exists(strDir) ? Directory.GetFiles(strDir) : new string[0];
+            Array.Sort(strFiles);
+            return strFiles;
         }
     }
 }
