@@ -58,6 +58,13 @@ namespace Tests
         }
 
         [Fact]
+        public void ConnectErrorMessage_IsEmbeddedForTheFailurePath()
+        {
+            System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Editor.Properties.Resources", typeof(Editor.Main).Assembly);
+            Assert.NotEmpty(rm.GetString("InternetConnectError"));
+        }
+
+        [Fact]
         public void DecorationButtons_WrapOnlyTheSelectedText()
         {
             runUI(() =>
