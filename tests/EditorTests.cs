@@ -47,9 +47,9 @@ namespace Tests
             }
         }
 
-        private static T field<T>(EditorControl ctl, string strName)
+        private static T field<T>(Control ctl, string strName)
         {
-            return (T)typeof(EditorControl).GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctl);
+            return (T)ctl.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctl);
         }
 
         private static void click(EditorControl ctl, string strHandler)
@@ -87,6 +87,28 @@ namespace Tests
                 entry.Select(3, 0);
                 click(ctl, "boldButton_Click");
                 Assert.Equal("<strike><u><em>abc</em></u></strike> <strong>def</strong>", entry.Text);
+            });
+        }
+
+        [Fact]
+        public void FixSentence_DeletingTheSelectedTitleKeepsTheTab()
+        {
+            foreach (string strTitle in new string[] { "A", "B" })
+            {
+                FixSentenceData fs = new FixSentenceData();
+                fs.Title = strTitle;
+                fs.FixSentence = new string[] { strTitle + "の文" };
+                DataManager._FixSentenceData.Add(fs);
+            }
+            runUI(() =>
+            {
+                SentenceControl ctl = new SentenceControl();
+                ComboBox combo = field<ComboBox>(ctl, "titleCombobox");
+                // deleteButton_Click の確認後と同じ手順（Mono は削除で選択を-1にして SelectedIndexChanged を起こす）
+                DataManager._FixSentenceData.RemoveAt(combo.SelectedIndex);
+                combo.Items.RemoveAt(combo.SelectedIndex);
+                combo.SelectedIndex = 0;
+                Assert.Equal("Bの文", field<TextBox>(ctl, "sentenceTextBox").Text);
             });
         }
 

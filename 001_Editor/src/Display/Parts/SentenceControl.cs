@@ -52,9 +52,12 @@ namespace Editor.Display.Parts
         /// </summary>
         private void titleCombobox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Assumes SelectedIndex is never -1 here; the list is indexed directly.
-            sentenceTextBox.Text = string.Empty;
-            sentenceTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._FixSentenceData[titleCombobox.SelectedIndex].FixSentence);
+            // 選択中のタイトルを削除すると-1で呼ばれる（Mono）ので、そのときは表示しない
+            if (titleCombobox.SelectedIndex != -1)
+            {
+                sentenceTextBox.Text = string.Empty;
+                sentenceTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._FixSentenceData[titleCombobox.SelectedIndex].FixSentence);
+            }
         }
 
         /// <summary>
