@@ -307,7 +307,7 @@ namespace ServiceStub
                 string strDir = "/user_images/" + strMonth + "/" + account.GetAttribute("id") + "/";
                 sb.Append("<dl class=\"imageBox\">\n<dt>\n");
                 sb.Append("<a class=\"imageLink\" target=\"_blank\" href=\"" + strDir + image.GetAttribute("file") + "\">\n");
-                sb.Append("<img class=\"thumb\" title=\"" + html(image.GetAttribute("title")) + "\" src=\"" + strDir + image.GetAttribute("thumb") + "\" /></a>\n");
+                sb.Append("<img class=\"thumb\" border=\"0\" src=\"" + strDir + image.GetAttribute("thumb") + "\" title=\"" + html(image.GetAttribute("title")) + "\" /></a>\n");
                 sb.Append("<dd><input type=\"text\" name=\"title\" value=\"" + html(image.GetAttribute("title")) + "\" /></dd>\n</dt>\n</dl>\n");
             }
             sb.Append(FOOT);
