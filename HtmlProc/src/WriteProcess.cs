@@ -103,7 +103,15 @@ namespace HtmlProc
             // ブラウザが開けなくてもプレビューは保存済み
             try
             {
-                System.Diagnostics.Process.Start(strPath);
+                // Mono（Linux）ではファイルのパスを渡しても開けないので xdg-open に渡す
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + strPath + "\"");
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(strPath);
+                }
             }
             catch (Exception e)
             {
