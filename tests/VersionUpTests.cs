@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Reflection;
 using System.Xml;
 using VersionUp1._1._0;
 using Xunit;
@@ -44,13 +46,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ProcessStart_PutsThingsBackWhenAnEntryFails()
+        public void ProcessStart_PutsThingsBackWhenAnEntryFailsAndSaysSo()
         {
             string strPath = makeInstall("壊れ-日記-20090103000000");
-            ProgressPanel panel = new ProgressPanel();
-            panel.ProcessStart(strPath);
+            BaseDialog dlg = new BaseDialog();
+            PanelBase[] panels = (PanelBase[])typeof(BaseDialog).GetField("m_panelBase", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            typeof(PathPanel).GetField("m_strPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panels[0], strPath);
+            typeof(BaseDialog).GetMethod("nextButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
 
-            Assert.False(panel.Result);
+            Assert.False(((ProgressPanel)panels[1]).Result);
+            Assert.StartsWith("アップデートに失敗", panels[2].Controls["titleLabel"].Text);
             Assert.Equal("LoginData", rootName(strPath));
             Assert.False(Directory.Exists(strPath + "/file/entry/user-a"));
             Assert.True(File.Exists(strPath + "/file/entry/200901/初日-日記-20090102150709.txt"));

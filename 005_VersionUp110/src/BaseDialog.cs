@@ -99,6 +99,11 @@ namespace VersionUp1._1._0
                     Thread thrPathCheck = new Thread(((ProgressPanel)m_panelBase[m_iNow]).ProcessStart);
                     thrPathCheck.Start(m_strPath);
                     thrPathCheck.Join();
+                    //失敗して元に戻したときは終了画面にそう表示する
+                    if (!((ProgressPanel)m_panelBase[m_iNow]).Result)
+                    {
+                        ((FinishPanel)m_panelBase[m_iNow + 1]).SetFailed();
+                    }
                     //次へボタンを使用できるようにする
                     nextButton.Enabled = true;
                     nextButton.PerformClick();
