@@ -35,12 +35,15 @@ namespace Tests
         public void ProcessStart_MovesEntriesIntoAccountFolder()
         {
             string strPath = makeInstall(null);
+            File.WriteAllLines(strPath + "/file/entry/200901/Ver.2-日記-20090104100000.txt",
+                new string[] { "2009-01-04 10:00:00", "Ver.2", "日記", "100", "", "本文" });
             ProgressPanel panel = new ProgressPanel();
             panel.ProcessStart(strPath);
 
             Assert.True(panel.Result);
             Assert.Equal("ArrayOfLoginData", rootName(strPath));
             Assert.True(File.Exists(strPath + "/file/entry/user-a/200901/初日-日記-20090102150709.txt"));
+            Assert.True(File.Exists(strPath + "/file/entry/user-a/200901/Ver.2-日記-20090104100000.txt"));
             Assert.Equal(new string[] { strPath + "/file/entry/user-a" }, Directory.GetDirectories(strPath + "/file/entry"));
             Directory.Delete(strPath, true);
         }

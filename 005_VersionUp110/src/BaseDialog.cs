@@ -98,7 +98,11 @@ namespace VersionUp1._1._0
                     //アップデート処理
                     Thread thrPathCheck = new Thread(((ProgressPanel)m_panelBase[m_iNow]).ProcessStart);
                     thrPathCheck.Start(m_strPath);
-                    thrPathCheck.Join();
+                    //終わるまで進捗画面の描画を続ける
+                    while (!thrPathCheck.Join(100))
+                    {
+                        Application.DoEvents();
+                    }
                     //失敗して元に戻したときは終了画面にそう表示する
                     if (!((ProgressPanel)m_panelBase[m_iNow]).Result)
                     {

@@ -52,13 +52,13 @@ namespace VersionUp1._1._0.Proc
             {
                 string strName;
                 // The extension is dropped and the remaining dot-separated parts are joined
-                // without dots. "a.txt" gives "a", and "a.b.txt" gives "ab".
+                // with their dots. "a.txt" gives "a", and "a.b.txt" gives "a.b".
                 string[] fileSearch = Path.GetFileName(lstFilePath[i]).Split('.','\\');
                 
                 strName = string.Empty;
                 for (int j = 0; j < fileSearch.Length - 1; j++)
                 {
-                    strName += fileSearch[j];
+                    strName += (j == 0 ? string.Empty : ".") + fileSearch[j];
                 }
 
 
@@ -173,7 +173,7 @@ namespace VersionUp1._1._0.Proc
                 strName = string.Empty;
                 for (int j = 0; j < fileSearch.Length - 1; j++)
                 {
-                    strName += fileSearch[j];
+                    strName += (j == 0 ? string.Empty : ".") + fileSearch[j];
                 }
 
 
