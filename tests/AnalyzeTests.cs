@@ -29,7 +29,7 @@ namespace Tests
                 + "<input type=\"text\" name=\"theme_name\" value=\"{1}\" />";
             string[] strHTML = { "<div id=\"contentsForm\">",
                 "<form action=\"/ucs/theme/themeupdate.do\" method=\"post\">"
-                + string.Format(strTheme, "11", "日記") + string.Format(strTheme, "12", "旅行") + string.Format(strTheme, "11", "日記"),
+                + string.Format(strTheme, "11", "日記") + "<br />" + string.Format(strTheme, "12", "旅行") + string.Format(strTheme, "11", "日記") + "</form>",
                 "</form>" };
             List<ThemeData> lst = ThemeHTML.GetThemeData(strHTML);
             Assert.Equal(2, lst.Count);

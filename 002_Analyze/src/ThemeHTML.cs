@@ -32,8 +32,8 @@ namespace Analyze
                     tmp = strHTML[i + 1].Split(new char[1] { '<' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int j = 0; j < tmp.Length; ++j)
                     {
-                        // Substring throws if any tag in the form is shorter than 35 characters.
-                        string strInput = tmp[j].Substring(0, 35);
+                        // 35文字に満たないタグ（閉じタグなど）はそのまま比べる
+                        string strInput = tmp[j].Length < 35 ? tmp[j] : tmp[j].Substring(0, 35);
                         if (strInput == "input type=\"hidden\" name=\"theme_id\"")
                         {
                             ThemeData stData = new ThemeData();
