@@ -89,6 +89,7 @@ namespace Tests
             MixiData data = new MixiData();
             Assert.True(data.SetDateTime("2008-09-07 12:34:56"));
             Assert.False(data.SetDateTime("2008/09/07 12:34:56"));
+            Assert.False(data.SetDateTime("2008-19-39 29:59:59"));
         }
     }
 }

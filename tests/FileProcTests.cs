@@ -50,6 +50,19 @@ namespace Tests
             Assert.Single(lst);
             Assert.Equal("改題", lst[0][(int)EntryFile.EntryIdx.Title]);
 
+            // 書き込めないテーマ名でも元の記事は残る
+            string strSaved = read.FilePath;
+            read.Theme = "映画/本";
+            Assert.NotNull(Record.Exception(() => EntryFile.SetUpdateEntryData("user-a", read)));
+            Assert.True(File.Exists(strSaved));
+            read.FilePath = strSaved;
+            read.Theme = "日記";
+
+            // 題名の "-" は題名に含めて一覧に出す
+            Assert.True(EntryFile.SetNewEntryData("user-a", entry("Re-start", new DateTime(2009, 1, 3, 0, 0, 0))));
+            Assert.Contains(EntryFile.GetEntryList(), s => s[(int)EntryFile.EntryIdx.Title] == "Re-start" && s[(int)EntryFile.EntryIdx.Theme] == "日記");
+            Assert.True(EntryFile.DeleteEntryData("user-a", "Re-start-日記-20090103000000"));
+
             Assert.True(EntryFile.DeleteEntryData("user-a", lst[0][(int)EntryFile.EntryIdx.FileName]));
             Assert.Empty(EntryFile.GetEntryList("user-a"));
             Assert.False(EntryFile.DeleteEntryData("user-a", "ない"));
@@ -92,6 +105,21 @@ namespace Tests
             Assert.True(FixSentenceFile.GetFixSentenceData(ref lstFix));
             Assert.Equal(fix.FixSentence, lstFix[0].FixSentence);
 
+            // 本文の空の定型文も読み戻して保存し直せる
+            fix.FixSentence = new string[0];
+            Assert.True(FixSentenceFile.SetFixSentenceData(new List<FixSentenceData> { fix }));
+            lstFix.Clear();
+            Assert.True(FixSentenceFile.GetFixSentenceData(ref lstFix));
+            Assert.True(FixSentenceFile.SetFixSentenceData(lstFix));
+
+            // 値の後ろの子要素、属性だけの要素も読む
+            File.WriteAllText(TestDir.FileRoot + "x.xml", "<R><A id=\"1\"/><B>値<C>子</C></B></R>");
+            XMLData xml = new XMLData();
+            Assert.True(FileRead.GetXMLAllData(TestDir.FileRoot + "x.xml", ref xml));
+            Assert.Equal("1", xml.ChildXMLData[0].Attribute["id"]);
+            Assert.Equal("値", xml.ChildXMLData[1].Data);
+            Assert.Equal("子", xml.ChildXMLData[1].ChildXMLData[0].Data);
+
             HeaderFooterData hf = new HeaderFooterData();
             hf._Header = new string[] { "ヘッダ" };
             hf._UseFooterFlg = HeaderFooterData.UseFlg.Use;
@@ -128,6 +156,10 @@ namespace Tests
             Assert.Equal(2, lstPic.Count);
             Assert.Equal("顔", lstPic[0].Title);
             Assert.Equal("ぷん", lstPic[0].Data["002.gif"]);
+            File.WriteAllText(FilePath.GetFilePath(FilePath.FileKind.PIC_CHAR), string.Empty);
+            lstPic.Clear();
+            Assert.True(PicCharFile.GetPicCharData(ref lstPic));
+            Assert.Empty(lstPic);
 
             File.WriteAllLines(FilePath.GetFilePath(FilePath.FileKind.FACE), new string[] {
                 "前置き", "/***笑う***/", "(^_^)", "", "(^o^)", "/***泣く***/", "(T_T)" });
@@ -156,6 +188,8 @@ namespace Tests
 
             Assert.False(data.SetDateTime("2009/01/02 03:04:05"));
             Assert.True(data.SetDateTime("2009-01-02 03:04:05"));
+            Assert.Equal(new DateTime(2009, 1, 2, 3, 4, 5), data.DateTimeData);
+            Assert.False(data.SetDateTime("2013-19-39 29:59:59"));
             Assert.Equal(new DateTime(2009, 1, 2, 3, 4, 5), data.DateTimeData);
         }
 

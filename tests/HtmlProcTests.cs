@@ -82,7 +82,7 @@ namespace Tests
         {
             PicCharData picChar = new PicCharData();
             picChar.InsertData("001.gif", "にこ");
-            List<PicCharData> lstPic = new List<PicCharData> { picChar, null };
+            List<PicCharData> lstPic = new List<PicCharData> { picChar };
             DecoPetaData decoPeta = new DecoPetaData();
             decoPeta._FileName = "peta1.gif";
             List<DecoPetaData> lstDeco = new List<DecoPetaData> { decoPeta };
@@ -114,6 +114,11 @@ namespace Tests
             Assert.Equal(3, lstSetting.Count);
             Assert.Equal("2008-12", lstSetting[2].YearMonth);
             Assert.Equal(TestDir.FileRoot + "image/testuser/2008/12/2.png", lstSetting[2].LocalFilePath);
+            Assert.True(File.Exists(lstSetting[2].LocalFilePath));
+
+            // 取得に失敗したら前の画像フォルダに戻す
+            lstImage[1].ImageURL = "/user_images/200812/testuser/ない.png";
+            Assert.NotNull(Record.Exception(() => ImageFile.SaveImageFile("testuser", lstImage)));
             Assert.True(File.Exists(lstSetting[2].LocalFilePath));
 
             List<ImageData> lstNone = null;

@@ -19,7 +19,7 @@ namespace Tests
             if (strBadEntry != null)
             {
                 File.WriteAllLines(strPath + "/file/entry/200901/" + strBadEntry + ".txt",
-                    new string[] { "壊れた日付", "t", "t", "1", "", "b" });
+                    new string[] { "2009-02-30 10:00:00", "t", "t", "1", "", "b" });
             }
             return strPath;
         }

@@ -109,12 +109,22 @@ namespace FileProc
                 if (xmlChild.FirstChild != null && xmlChild.FirstChild.Name == "#text")
                 {
                     xmlChildData.Data = xmlChild.FirstChild.Value;
+                    // 値の後ろに子要素があれば再帰呼び出し
+                    if (xmlChild.FirstChild.NextSibling != null)
+                    {
+                        getXMLItem(xmlChild, ref xmlChildData);
+                    }
                     xmlData.ChildXMLData.Add(xmlChildData);
                 }
                 // 子ども持っていたら再帰呼び出し
                 else if (xmlChild.HasChildNodes)
                 {
                     getXMLItem(xmlChild, ref xmlChildData);
+                    xmlData.ChildXMLData.Add(xmlChildData);
+                }
+                // 子も値もない要素（属性だけの要素や空の要素）もそのまま加える
+                else if (xmlChild.NodeType == XmlNodeType.Element)
+                {
                     xmlData.ChildXMLData.Add(xmlChildData);
                 }
 

@@ -35,11 +35,6 @@ namespace HtmlProc
             {
                 foreach (PicCharData picCharData in lstData)
                 {
-                    // 空の絵文字ファイルではnullのグループが入る
-                    if (picCharData == null)
-                    {
-                        continue;
-                    }
                     foreach (string strFileName in picCharData.Data.Keys)
                     {
                         Image image = download(webClient, PIC_CHAR_URL + strFileName);

@@ -58,8 +58,8 @@ namespace Analyze.Data
         public bool SetDateTime(string strDate)
         {
             // The regex guarantees exactly six numeric fields, so the index lookups and int.Parse
-            // cannot fail, but it still admits values such as month 19 or hour 29, which make the
-            // DateTime constructor throw.
+            // cannot fail, but it still admits values such as month 19 or hour 29, which the
+            // DateTime constructor rejects and which are refused below.
             Regex regex = new Regex(DATE_REGEX);
             if (regex.IsMatch(strDate) == false)
             {
@@ -73,12 +73,19 @@ namespace Analyze.Data
             {
                 nDateTime[i] = int.Parse(strDateTime[i]);
             }
-            m_datetime = new DateTime(nDateTime[(int)DateSplitIdx.Year],
-                nDateTime[(int)DateSplitIdx.Month],
-                nDateTime[(int)DateSplitIdx.Day],
-                nDateTime[(int)DateSplitIdx.Hour],
-                nDateTime[(int)DateSplitIdx.Min],
-                nDateTime[(int)DateSplitIdx.Sec]);
+            try
+            {
+                m_datetime = new DateTime(nDateTime[(int)DateSplitIdx.Year],
+                    nDateTime[(int)DateSplitIdx.Month],
+                    nDateTime[(int)DateSplitIdx.Day],
+                    nDateTime[(int)DateSplitIdx.Hour],
+                    nDateTime[(int)DateSplitIdx.Min],
+                    nDateTime[(int)DateSplitIdx.Sec]);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             return true;
         }
     }

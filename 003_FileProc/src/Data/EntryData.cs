@@ -233,8 +233,8 @@ namespace FileProc.Data
         {
             // 正規表現で形式を確認する
             System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(DATE_REGEX);
-            // The pattern checks only shape: "2013-19-39 29:59:59" passes, and the DateTime
-            // constructor then throws ArgumentOutOfRangeException.
+            // The pattern checks only shape: "2013-19-39 29:59:59" passes here and is refused
+            // below, when the DateTime constructor rejects it.
             if (!regex.IsMatch(strDate))
                 return false;
 
@@ -249,13 +249,20 @@ namespace FileProc.Data
                 dateArray[i] = int.Parse(tempArray[i]);
             }
 
-            // 値を設定
-            m_dateTime = new DateTime(dateArray[(int)DateSplitIdx.Year],
-                dateArray[(int)DateSplitIdx.Month],
-                dateArray[(int)DateSplitIdx.Day],
-                dateArray[(int)DateSplitIdx.Hour],
-                dateArray[(int)DateSplitIdx.Min],
-                dateArray[(int)DateSplitIdx.Sec]);
+            // 値を設定（ありえない日付・時刻は失敗）
+            try
+            {
+                m_dateTime = new DateTime(dateArray[(int)DateSplitIdx.Year],
+                    dateArray[(int)DateSplitIdx.Month],
+                    dateArray[(int)DateSplitIdx.Day],
+                    dateArray[(int)DateSplitIdx.Hour],
+                    dateArray[(int)DateSplitIdx.Min],
+                    dateArray[(int)DateSplitIdx.Sec]);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             // The stored date changes only when the whole string is accepted.
             return true;

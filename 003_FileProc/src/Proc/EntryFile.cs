@@ -64,19 +64,20 @@ namespace FileProc.Proc
                     strData[(int)EntryIdx.FileName] = lstFile[j];
 
                     // ファイル名を "-" で分割
-                    string[] strSplitArray = lstFile[j].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strSplitArray = lstFile[j].Split(new char[] { '-' });
 
-                    // Only names that split into exactly title, theme and date are listed; a title
-                    // or theme containing "-" gives more parts and the file is silently left out.
-                    if (strSplitArray.Length == 3)
+                    // The last part is the date and the one before it the theme; any "-" before
+                    // those belongs to the title. A name with fewer than three parts is left out.
+                    if (strSplitArray.Length >= 3)
                     {
+                        int iDate = strSplitArray.Length - 1;
                         // A date part that is not 14 characters becomes an empty string, but the
                         // entry is still listed.
-                        strSplitArray[2] = ConvertDateTime(strSplitArray[2], false);
+                        strSplitArray[iDate] = ConvertDateTime(strSplitArray[iDate], false);
 
-                        strData[(int)EntryIdx.Title] = strSplitArray[0];
-                        strData[(int)EntryIdx.Theme] = strSplitArray[1];
-                        strData[(int)EntryIdx.Date] = strSplitArray[2];
+                        strData[(int)EntryIdx.Title] = string.Join("-", strSplitArray, 0, iDate - 1);
+                        strData[(int)EntryIdx.Theme] = strSplitArray[iDate - 1];
+                        strData[(int)EntryIdx.Date] = strSplitArray[iDate];
                         lstData.Add(strData);
                     }
                 }
@@ -99,16 +100,17 @@ namespace FileProc.Proc
                 strData[(int)EntryIdx.AmebaID] = strID;
                 strData[(int)EntryIdx.FileName] = lstFile[j];
 
-                // ファイル名を "-" で分割
-                string[] strSplitArray = lstFile[j].Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                // ファイル名を "-" で分割（題名の "-" は題名に含める）
+                string[] strSplitArray = lstFile[j].Split(new char[] { '-' });
 
-                if (strSplitArray.Length == 3)
+                if (strSplitArray.Length >= 3)
                 {
-                    strSplitArray[2] = ConvertDateTime(strSplitArray[2], false);
+                    int iDate = strSplitArray.Length - 1;
+                    strSplitArray[iDate] = ConvertDateTime(strSplitArray[iDate], false);
 
-                    strData[(int)EntryIdx.Title] = strSplitArray[0];
-                    strData[(int)EntryIdx.Theme] = strSplitArray[1];
-                    strData[(int)EntryIdx.Date] = strSplitArray[2];
+                    strData[(int)EntryIdx.Title] = string.Join("-", strSplitArray, 0, iDate - 1);
+                    strData[(int)EntryIdx.Theme] = strSplitArray[iDate - 1];
+                    strData[(int)EntryIdx.Date] = strSplitArray[iDate];
                     lstData.Add(strData);
                 }
             }
@@ -209,12 +211,11 @@ namespace FileProc.Proc
             // ファイルパスを生成
             entryData.FilePath = makeFilePath(strId, entryData);
 
-            // パスが更新されていれば、変更前のファイルを削除
+            // パスが更新されていれば、変更前のファイルを新しいパスへ移してから上書きする
             if (strOldFilePath != entryData.FilePath)
             {
-                // The old file is deleted before the new one is written, so a failed write loses
-                // the post.
-                File.Delete(strOldFilePath);
+                // Moving rather than deleting keeps the post on disk if the write below fails.
+                File.Move(strOldFilePath, entryData.FilePath);
             }
 
             return writeFile(entryData, true);
@@ -228,8 +229,7 @@ namespace FileProc.Proc
             // ファイルのオープン
             string strEntryPath = initializeEntry(strId);
 
-            // An exception is logged but still returns true; only a missing or ambiguous match
-            // returns false.
+            // A missing or ambiguous match, or an exception (which is logged), returns false.
             try
             {
                 string[] strPath = Directory.GetFiles(strEntryPath, strFileName + ".txt", SearchOption.AllDirectories);
@@ -243,6 +243,7 @@ namespace FileProc.Proc
             catch (Exception ex)
             {
                 Console.WriteLine("記事ファイル削除Exception：" + ex.Message);
+                return false;
             }
             
             return true;

@@ -72,8 +72,11 @@ namespace FileProc.Proc
                 }
             }
 
-            // 最後のデータを追加
-            lstData.Add(faceData);
+            // 最後のデータを追加（タイトル行がなければ何も加えない）
+            if (faceData != null)
+            {
+                lstData.Add(faceData);
+            }
 
             return true;
         }

@@ -38,43 +38,52 @@ namespace FileProc.Proc
             // Web通信
             WebClient webClient = new WebClient();
 
-            // 画像ファイル取得
-            for (int i = 0; i < lstData.Count; i++)
+            try
             {
-                // データ取得
-                ImageData imageData = lstData[i];
+                // 画像ファイル取得
+                for (int i = 0; i < lstData.Count; i++)
+                {
+                    // データ取得
+                    ImageData imageData = lstData[i];
 
-                // 拡張子の生成
-                string strExt = imageData.ImageURL.Split('.')[imageData.ImageURL.Split('.').Length - 1];
+                    // 拡張子の生成
+                    string strExt = System.IO.Path.GetExtension(imageData.ImageURL).TrimStart('.');
 
-                // 保存先のパス生成
-                string strSavePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE_DATE, strID, imageData.Year, imageData.Month);
-                // The list index names the file, so the order of lstData decides which image gets
-                // which name; e.g. index 3 with "a/b.png" gives "3.png".
-                strSavePath += i.ToString() + "." + strExt;
+                    // 保存先のパス生成
+                    string strSavePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE_DATE, strID, imageData.Year, imageData.Month);
+                    // The list index names the file, so the order of lstData decides which image gets
+                    // which name; e.g. index 3 with "a/b.png" gives "3.png".
+                    strSavePath += i.ToString() + "." + strExt;
 
-                // 画像取得
-                webClient.DownloadFile(FilePath.GetFilePath(FilePath.FileKind.IMAGE_WEB) + imageData.ImageURL, strSavePath);
+                    // 画像取得
+                    webClient.DownloadFile(FilePath.GetFilePath(FilePath.FileKind.IMAGE_WEB) + imageData.ImageURL, strSavePath);
 
-                // 画像設定情報ファイルのデータ作成
-                ImageSettingData data = new ImageSettingData();
-                data.Title = imageData.Title;
-                data.WebFilePath = imageData.ImageURL;
-                data.WebSrcPath = imageData.ImageSrcURL;
-                data.YearMonth = imageData.Year + "-" + imageData.Month;
-                data.LocalFilePath = strSavePath;
-                lstImageSetting.Add(data);
+                    // 画像設定情報ファイルのデータ作成
+                    ImageSettingData data = new ImageSettingData();
+                    data.Title = imageData.Title;
+                    data.WebFilePath = imageData.ImageURL;
+                    data.WebSrcPath = imageData.ImageSrcURL;
+                    data.YearMonth = imageData.Year + "-" + imageData.Month;
+                    data.LocalFilePath = strSavePath;
+                    lstImageSetting.Add(data);
+                }
             }
-
-            //Webリソースを破棄する
-            webClient.Dispose();
+            catch (Exception)
+            {
+                // 取得に失敗したときはフォルダを元に戻す
+                fileMove.RecoverDir();
+                throw;
+            }
+            finally
+            {
+                //Webリソースを破棄する
+                webClient.Dispose();
+            }
 
             // 画像設定情報ファイルの追加
             if (!ImageSettingFile.SetImageSettingFile(strID, lstImageSetting))
             {
-                // Only a failed settings save rolls back; an exception from DownloadFile leaves
-                // this method with the backup still in the buffer folder and the WebClient
-                // undisposed.
+                // A failed settings save rolls back too; a failed download did so above.
                 fileMove.RecoverDir();
                 return false;
             }

@@ -70,9 +70,9 @@ namespace FileProc.Proc
                     picCharData.InsertData(split[0], split[1]);
                 }
             }
-            // The last group is added after the loop; a file with no lines adds a single null
-            // entry.
-            lstData.Add(picCharData);
+            // The last group is added after the loop; a file with no group line adds nothing.
+            if (picCharData != null)
+                lstData.Add(picCharData);
             return true;
         }
     }

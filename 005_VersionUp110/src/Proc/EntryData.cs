@@ -149,14 +149,21 @@ namespace VersionUp1._1._0.Proc
                 lstInt[i] = int.Parse(lstDataSplit[i]);
             }
 
-            //日付設定
-            m_dateTime = new DateTime(
+            //日付設定（ありえない日付・時刻は失敗）
+            try
+            {
+                m_dateTime = new DateTime(
                                                 lstInt[(int)DateSplitIdx.Year],
                                                 lstInt[(int)DateSplitIdx.Month],
                                                 lstInt[(int)DateSplitIdx.Day],
                                                 lstInt[(int)DateSplitIdx.Hour],
                                                 lstInt[(int)DateSplitIdx.Min],
                                                 lstInt[(int)DateSplitIdx.Sec]);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             return true;
         }
     }

@@ -40,8 +40,7 @@ namespace Editor.Display.Dialog
 
             List<FaceData> lstData = new List<FaceData>();
             FaceFile.GetFaceData(ref lstData);
-            // タイトル行のない顔文字ファイルではnullのグループが入る
-            m_lstFace = lstData.FindAll(data => data != null);
+            m_lstFace = lstData;
             foreach (FaceData faceData in m_lstFace)
             {
                 groupComboBox.Items.Add(faceData.Title);

@@ -41,8 +41,7 @@ namespace Editor.Display.Dialog
         public PicCharDialog()
         {
             InitializeComponent();
-            // 空の絵文字ファイルではnullのグループが入る
-            m_lstPicChar = DataManager._PicCharData.FindAll(data => data != null);
+            m_lstPicChar = DataManager._PicCharData;
             foreach (PicCharData picCharData in m_lstPicChar)
             {
                 groupComboBox.Items.Add(picCharData.Title);
