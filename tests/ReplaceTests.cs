@@ -27,7 +27,7 @@ namespace Tests
                 HTMLReplace.AddImage("user-a", "ブログ", "猫", "/o.jpg", "/t.jpg"));
             Assert.Equal("<img src=\"http://stat.ameba.jp/blog/ucs/img/char/char2/001.gif\" alt=\"にこ\" />",
                 HTMLReplace.AddPicChar("001.gif", "にこ"));
-            Assert.Equal("<a href=\"http://x/\"><img src=\"http://stat100.ameba.jp/blog/ucs/img/decoPeta/pc/p.gif\" alt=\"ペタしてね\"></a>",
+            Assert.Equal("<a href=\"http://x/\"><img src=\"http://stat100.ameba.jp/blog/ucs/img/decoPeta/pc/p.gif\" alt=\"ペタしてね\" /></a>",
                 HTMLReplace.AddDecoPetaChar("p.gif", "ペタしてね", "http://x/"));
         }
 

@@ -167,7 +167,7 @@ namespace Replace
 
             // Unlike the image, the link target is used as given and is not prefixed with any
             // host. The image comes from the fixed decoration directory.
-            strData = LINK_START + strLink + "\">" + IMG_START + DECO_PETA + strFile + ALT_START + strAlt + "\"></a>";
+            strData = LINK_START + strLink + "\">" + IMG_START + DECO_PETA + strFile + ALT_START + strAlt + "\" /></a>";
 
             return strData;
         }
