@@ -272,16 +272,16 @@ namespace Editor.Display.Parts
                 // 初期選択色
                 dlg.Color = Color.Black;
 
-                // 独自に用意した色
+                // 独自に用意した色（CustomColorsは青・緑・赤の順に並べた値）
                 dlg.CustomColors = new int[]{
-                    0xFF0000,
-                    0xFF1394,
-                    0x800080,
                     0x0000FF,
-                    0xFA8072,
+                    0x9413FF,
+                    0x800080,
+                    0xFF0000,
+                    0x7280FA,
                     0xEE82EE,
-                    0x9370DB,
-                    0x00BFFF
+                    0xDB7093,
+                    0xFFBF00
                 };
 
                 if (dlg.ShowDialog() == DialogResult.OK)
