@@ -189,7 +189,7 @@ namespace FileProc
                 case FileKind.ENTRY_ADDID:
                     strPath += ENTRY_PATH;
                     // Each parameter adds one subfolder: {"abc"} gives file/entry/abc/.
-                    connectDirecotry(strParam, ref strPath);
+                    connectDirectory(strParam, ref strPath);
                     makeDirectory(strPath);
                     break;
                 case FileKind.LOGIN:
@@ -201,12 +201,12 @@ namespace FileProc
                 // and IMAGE_DATE adds the given folders.
                 case FileKind.IMAGE_DATE:
                     strPath += IMAGE_PATH;
-                    connectDirecotry(strParam, ref strPath);
+                    connectDirectory(strParam, ref strPath);
                     makeDirectory(strPath);
                     break;
                 case FileKind.IMAGE_SETTING:
                     strPath += IMAGE_PATH;
-                    connectDirecotry(strParam, ref strPath);
+                    connectDirectory(strParam, ref strPath);
                     makeDirectory(strPath);
                     // Only the folder is created; Setting.xml itself is not created here, unlike
                     // the other files.
@@ -222,7 +222,7 @@ namespace FileProc
                     break;
                 case FileKind.THEME:
                     strPath += ENTRY_PATH;
-                    connectDirecotry(strParam, ref strPath);
+                    connectDirectory(strParam, ref strPath);
                     makeDirectory(strPath);
                     // The theme file lives in the blog's entry folder, e.g.
                     // file/entry/abc/Theme.xml.
@@ -280,7 +280,7 @@ namespace FileProc
         /// </summary>
         /// <param name="strParam"></param>
         /// <param name="strPath"></param>
-        private static void connectDirecotry(string[] strParam, ref string strPath)
+        private static void connectDirectory(string[] strParam, ref string strPath)
         {
             // パラメータの数だけディレクトリを結合
             if (strParam != null)

@@ -288,8 +288,8 @@ namespace Editor.Display.Parts
                 {
                     // This gives an HTML colour string for the font tag: a named colour when one
                     // matches, otherwise #RRGGBB.
-                    string stirngColor = ColorTranslator.ToHtml(dlg.Color);
-                    HTMLReplace.AddFontColor(stirngColor, ref strSelect);
+                    string strColor = ColorTranslator.ToHtml(dlg.Color);
+                    HTMLReplace.AddFontColor(strColor, ref strSelect);
                     this.replaceEntry(strSelect);
                 }
             }
