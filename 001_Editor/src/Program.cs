@@ -106,9 +106,9 @@ namespace Editor
 
             // The shared browser from DataManager is passed in, so InitInstance must already have
             // run.
-            TopProcess wp = new TopProcess(Proc.DataManager._ExWebBrowser, false);
+            TopProcess tp = new TopProcess(Proc.DataManager._ExWebBrowser, false);
             //Amebaログイン
-            if (!wp.AmebaLogin(Proc.DataManager._LoginData.LoginID, Proc.DataManager._LoginData.LoginPassword))
+            if (!tp.AmebaLogin(Proc.DataManager._LoginData.LoginID, Proc.DataManager._LoginData.LoginPassword))
             {
                 //スレッド停止
                 Proc.Common.ProcExe._Flg = true;
@@ -128,7 +128,7 @@ namespace Editor
             {
                 string title = string.Empty;
                 //タイトル編集
-                if (!wp.GetAmebaTitle(ref title))
+                if (!tp.GetAmebaTitle(ref title))
                 {
                     //スレッド停止
                     Proc.Common.ProcExe._Flg = true;

@@ -26,17 +26,17 @@ namespace VersionUp1._1._0
             string strPath = (string)objPath;
 
             // ログイン処理
-            VersionUp1._1._0.Proc.LoginData LoginData = new VersionUp1._1._0.Proc.LoginData();
+            VersionUp1._1._0.Proc.LoginData loginData = new VersionUp1._1._0.Proc.LoginData();
             // If the old login cannot be read, nothing is migrated and Result stays true.
-            if (VersionUp1._1._0.Proc.LoginFile.GetLoginData(strPath, ref LoginData))
+            if (VersionUp1._1._0.Proc.LoginFile.GetLoginData(strPath, ref loginData))
             {
                 List<VersionUp1._1._0.Proc.LoginData> lstLoginData = new List<VersionUp1._1._0.Proc.LoginData>();
-                lstLoginData.Add(LoginData);
+                lstLoginData.Add(loginData);
                 if (!VersionUp1._1._0.Proc.LoginFile.SetLoginData(strPath, lstLoginData))
                 {
                     // Rollback writes the single-record format back and removes the per-ID entry
                     // folder built so far.
-                    recoverVersion(strPath, LoginData);
+                    recoverVersion(strPath, loginData);
                     m_blResult = false;
                     return;
                 }
@@ -48,19 +48,19 @@ namespace VersionUp1._1._0
                     VersionUp1._1._0.Proc.EntryData entryData = new VersionUp1._1._0.Proc.EntryData();
                     if (!VersionUp1._1._0.Proc.EntryFile.GetEntryData(strPath, lstPath[i], ref entryData))
                     {
-                        recoverVersion(strPath, LoginData);
+                        recoverVersion(strPath, loginData);
                         m_blResult = false;
                         return;
                     }
-                    if (!VersionUp1._1._0.Proc.EntryFile.SetNewEntryData(strPath, LoginData.LoginID, entryData))
+                    if (!VersionUp1._1._0.Proc.EntryFile.SetNewEntryData(strPath, loginData.LoginID, entryData))
                     {
-                        recoverVersion(strPath, LoginData);
+                        recoverVersion(strPath, loginData);
                         m_blResult = false;
                         return;
                     }
                 }
                 //ブログデータの削除
-                VersionUp1._1._0.Proc.EntryFile.DeleteDirectory(LoginData.LoginID, strPath);
+                VersionUp1._1._0.Proc.EntryFile.DeleteDirectory(loginData.LoginID, strPath);
             }
 
             m_blResult = true;

@@ -105,26 +105,26 @@ namespace VersionUp1._1._0.Proc
         {
             // The first failing check wins, so the order of the checks decides which state is
             // reported.
-            CheckState blReturn = CheckState.None;
+            CheckState retState = CheckState.None;
 
             if (m_strTitle.Length == 0)
             {
-                blReturn = CheckState.NoTitle;
+                retState = CheckState.NoTitle;
             }
             else if (m_strThemeID.Length == 0 || m_strTheme.Length == 0)
             {
-                blReturn = CheckState.NoTheme;
+                retState = CheckState.NoTheme;
             }
             else if (m_strEntry.Length == 0)
             {
-                blReturn = CheckState.NoEntry;
+                retState = CheckState.NoEntry;
             }
             else if (m_strTitle.Length > TITLE_MAX)
             {
-                blReturn = CheckState.OverTitle;
+                retState = CheckState.OverTitle;
             }
 
-            return blReturn;
+            return retState;
         }
 
         /// <summary>
