@@ -65,7 +65,7 @@ namespace FileProc
 
             // 子要素ルートを作成
             xmlData.NodeName = doc.DocumentElement.Name;
-            System.Xml.XmlNode xmlRoot = doc.DocumentElement;
+            XmlNode xmlRoot = doc.DocumentElement;
 
             getXMLItem(xmlRoot, ref xmlData);
 
@@ -84,7 +84,7 @@ namespace FileProc
         /// <param name="xmlData"></param>
         private static void getXMLItem(XmlNode xmlNode, ref XMLData xmlData)
         {
-            System.Xml.XmlNode xmlChild = xmlNode.FirstChild;
+            XmlNode xmlChild = xmlNode.FirstChild;
 
             while (true)
             {

@@ -85,7 +85,7 @@ namespace FileProc
         /// <param name="strPath">出力先のファイルパス</param>
         /// <param name="xmlData">出力するデータ</param>
         /// <returns>true:成功 false:ファイル存在なし</returns>
-        public static bool SetXMLAllData(string strPath, FileProc.XMLData xmlData)
+        public static bool SetXMLAllData(string strPath, XMLData xmlData)
         {
             // ファイルが存在しない場合は終了する
             if (!File.Exists(strPath))

@@ -26,13 +26,13 @@ namespace VersionUp1._1._0
             string strPath = (string)objPath;
 
             // ログイン処理
-            VersionUp1._1._0.Proc.LoginData loginData = new VersionUp1._1._0.Proc.LoginData();
+            Proc.LoginData loginData = new Proc.LoginData();
             // If the old login cannot be read, nothing is migrated and Result stays true.
-            if (VersionUp1._1._0.Proc.LoginFile.GetLoginData(strPath, ref loginData))
+            if (Proc.LoginFile.GetLoginData(strPath, ref loginData))
             {
-                List<VersionUp1._1._0.Proc.LoginData> lstLoginData = new List<VersionUp1._1._0.Proc.LoginData>();
+                List<Proc.LoginData> lstLoginData = new List<Proc.LoginData>();
                 lstLoginData.Add(loginData);
-                if (!VersionUp1._1._0.Proc.LoginFile.SetLoginData(strPath, lstLoginData))
+                if (!Proc.LoginFile.SetLoginData(strPath, lstLoginData))
                 {
                     // Rollback writes the single-record format back and removes the per-ID entry
                     // folder built so far.
@@ -41,18 +41,18 @@ namespace VersionUp1._1._0
                     return;
                 }
                 // ブログデータ統合
-                List<string> lstPath = VersionUp1._1._0.Proc.EntryFile.GetEntryList(strPath);
+                List<string> lstPath = Proc.EntryFile.GetEntryList(strPath);
                 // An empty entry list skips straight to deleting the old folders.
                 for (int i = 0; i < lstPath.Count; i++)
                 {
-                    VersionUp1._1._0.Proc.EntryData entryData = new VersionUp1._1._0.Proc.EntryData();
-                    if (!VersionUp1._1._0.Proc.EntryFile.GetEntryData(strPath, lstPath[i], ref entryData))
+                    Proc.EntryData entryData = new Proc.EntryData();
+                    if (!Proc.EntryFile.GetEntryData(strPath, lstPath[i], ref entryData))
                     {
                         recoverVersion(strPath, loginData);
                         m_blResult = false;
                         return;
                     }
-                    if (!VersionUp1._1._0.Proc.EntryFile.SetNewEntryData(strPath, loginData.LoginID, entryData))
+                    if (!Proc.EntryFile.SetNewEntryData(strPath, loginData.LoginID, entryData))
                     {
                         recoverVersion(strPath, loginData);
                         m_blResult = false;
@@ -60,17 +60,17 @@ namespace VersionUp1._1._0
                     }
                 }
                 //ブログデータの削除
-                VersionUp1._1._0.Proc.EntryFile.DeleteDirectory(loginData.LoginID, strPath);
+                Proc.EntryFile.DeleteDirectory(loginData.LoginID, strPath);
             }
 
             m_blResult = true;
         }
 
         //元に戻す
-        private void recoverVersion(string strPath, VersionUp1._1._0.Proc.LoginData loginData)
+        private void recoverVersion(string strPath, Proc.LoginData loginData)
         {
-            VersionUp1._1._0.Proc.LoginFile.SetLoginData(strPath, loginData);
-            VersionUp1._1._0.Proc.EntryFile.DeleteNewDirectory(loginData.LoginID, strPath);
+            Proc.LoginFile.SetLoginData(strPath, loginData);
+            Proc.EntryFile.DeleteNewDirectory(loginData.LoginID, strPath);
         }
     }
 }

@@ -26,10 +26,10 @@ namespace FileProc.Proc
                 return false;
 
             Data.FixSentenceData tempData;
-            foreach (FileProc.XMLData xmlData in xmlAllData.ChildXMLData)
+            foreach (XMLData xmlData in xmlAllData.ChildXMLData)
             {
                 tempData = new Data.FixSentenceData();
-                foreach (FileProc.XMLData xmlChildData in xmlData.ChildXMLData)
+                foreach (XMLData xmlChildData in xmlData.ChildXMLData)
                 {
                     // Other child names are ignored. Without a Msg node, FixSentence stays null.
                     if (xmlChildData.NodeName == "Title")
@@ -54,21 +54,21 @@ namespace FileProc.Proc
         {
             string strPath = FilePath.GetFilePath(FilePath.FileKind.FIX_SENTENCE);
 
-            FileProc.XMLData fixSentenceXMLData = new XMLData();
+            XMLData fixSentenceXMLData = new XMLData();
 
             fixSentenceXMLData.NodeName = "FixSentence";
 
             // 定型文データを全部プロット
             foreach (Data.FixSentenceData fixSentenceData in lstFixSentence)
             {
-                FileProc.XMLData dataXMLData = new XMLData();
+                XMLData dataXMLData = new XMLData();
                 dataXMLData.NodeName = "Data";
 
-                FileProc.XMLData titleXMLData = new XMLData();
+                XMLData titleXMLData = new XMLData();
                 titleXMLData.NodeName = "Title";
                 titleXMLData.Data = fixSentenceData.Title;
 
-                FileProc.XMLData msgXMLData = new XMLData();
+                XMLData msgXMLData = new XMLData();
                 msgXMLData.NodeName = "Msg";
                 StringBuilder sbTemp = new StringBuilder();
 

@@ -16,7 +16,7 @@ namespace FileProc.Proc
         /// </summary>
         /// <param name="lstSettingData"></param>
         /// <returns></returns>
-        public static bool SetImageSettingFile(string strID, List<FileProc.Data.ImageSettingData> lstSettingData)
+        public static bool SetImageSettingFile(string strID, List<Data.ImageSettingData> lstSettingData)
         {
             string strFilePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE_SETTING, strID);
             FileStream fileStream = null;
@@ -26,7 +26,7 @@ namespace FileProc.Proc
                 // OpenOrCreate keeps old bytes, so truncating first stops a shorter XML from
                 // leaving stale tail bytes that would make the file unreadable.
                 fileStream.SetLength(0);
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<FileProc.Data.ImageSettingData>));
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<Data.ImageSettingData>));
                 xmlSerializer.Serialize(fileStream, lstSettingData);
             }
             catch (Exception ex)
@@ -50,7 +50,7 @@ namespace FileProc.Proc
         /// </summary>
         /// <param name="lstSettingData"></param>
         /// <returns></returns>
-        public static bool GetImageSettingFile(string strID, ref List<FileProc.Data.ImageSettingData> lstSettingData)
+        public static bool GetImageSettingFile(string strID, ref List<Data.ImageSettingData> lstSettingData)
         {
             string strFilePath = FilePath.GetFilePath(FilePath.FileKind.IMAGE_SETTING, strID);
             FileStream fileStream = null;
@@ -59,8 +59,8 @@ namespace FileProc.Proc
                 // Open throws if the file is missing; that lands in the catch and returns false,
                 // leaving the caller's list untouched.
                 fileStream = new FileStream(strFilePath, FileMode.Open);
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<FileProc.Data.ImageSettingData>));
-                lstSettingData = (List<FileProc.Data.ImageSettingData>)xmlSerializer.Deserialize(fileStream);
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<Data.ImageSettingData>));
+                lstSettingData = (List<Data.ImageSettingData>)xmlSerializer.Deserialize(fileStream);
             }
             catch (Exception ex)
             {

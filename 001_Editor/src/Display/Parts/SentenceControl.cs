@@ -137,7 +137,7 @@ namespace Editor.Display.Parts
             }
             else
             {
-                FileProc.Data.FixSentenceData fs = new FixSentenceData();
+                FixSentenceData fs = new FixSentenceData();
                 fs.Title = titleCombobox.Text;
                 fs.FixSentence = ss;
                 Proc.DataManager._FixSentenceData.Add(fs);
