@@ -173,7 +173,7 @@ namespace FileProc.Proc
                             // this mutates lstFile, which is safe only because the loop index is
                             // already at the last header position and the shrunk count ends the
                             // loop.
-                            lstFile.RemoveRange(0, 5);
+                            lstFile.RemoveRange(0, (int)EntryFileIdx.Entry);
                             entryData.Entry = lstFile.ToArray();
                             break;
 
@@ -291,7 +291,7 @@ namespace FileProc.Proc
         {
             // 未保存のファイルリスト化
             List<string> lstSaveData = new List<string>();
-            lstSaveData.Add(entryData.DateTimeData.ToString("yyyy-MM-dd HH:mm:ss"));
+            lstSaveData.Add(entryData.DateTimeData.ToString(EntryData.DATEPICKER_FORMAT));
             lstSaveData.Add(entryData.Title);
             lstSaveData.Add(entryData.Theme);
             lstSaveData.Add(entryData.ThemeID);

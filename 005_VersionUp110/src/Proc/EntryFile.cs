@@ -347,7 +347,7 @@ namespace VersionUp1._1._0.Proc
             List<string> lstWriteData = new List<string>();
 
             //データ作成
-            lstWriteData.Add(entryData.DateTimeData.ToString("yyyy-MM-dd HH:mm:ss"));
+            lstWriteData.Add(entryData.DateTimeData.ToString(EntryData.DATEPICKER_FORMAT));
             lstWriteData.Add(entryData.Title);
             lstWriteData.Add(entryData.Theme);
             lstWriteData.Add(entryData.ThemeID);

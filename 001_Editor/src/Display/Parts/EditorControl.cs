@@ -40,7 +40,7 @@ namespace Editor.Display.Parts
             ResetTheme();
             // This format matches the string passed to WritePreview and WritePublic, so what the
             // user sees is what gets sent.
-            dateTimePicker.CustomFormat = "yyyy-MM-dd HH:mm:ss";
+            dateTimePicker.CustomFormat = EntryData.DATEPICKER_FORMAT;
             dateTimePicker.Value = System.DateTime.Now;
         }
         #endregion
@@ -516,7 +516,7 @@ namespace Editor.Display.Parts
             if (!wp.WritePreview(titleTextBox.Text,
                                     m_entryData.ThemeID,
                                     strEntry,
-                                    dateTimePicker.Value.ToString("yyyy-MM-dd HH:mm:ss")))
+                                    dateTimePicker.Value.ToString(EntryData.DATEPICKER_FORMAT)))
             {
                 // プロセス終了指示
                 Common.ProcExe._Flg = true;
@@ -576,7 +576,7 @@ namespace Editor.Display.Parts
             if (!wp.WritePublic(titleTextBox.Text,
                                     m_entryData.ThemeID,
                                     strEntry,
-                                    dateTimePicker.Value.ToString("yyyy-MM-dd HH:mm:ss"),
+                                    dateTimePicker.Value.ToString(EntryData.DATEPICKER_FORMAT),
                                     commentCheckBox.Checked,
                                     trackBackCheckBox.Checked))
             {
