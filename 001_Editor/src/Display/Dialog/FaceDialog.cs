@@ -38,9 +38,7 @@ namespace Editor.Display.Dialog
         {
             InitializeComponent();
 
-            List<FaceData> lstData = new List<FaceData>();
-            FaceFile.GetFaceData(ref lstData);
-            m_lstFace = lstData;
+            FaceFile.GetFaceData(ref m_lstFace);
             foreach (FaceData faceData in m_lstFace)
             {
                 groupComboBox.Items.Add(faceData.Title);

@@ -124,10 +124,9 @@ namespace Editor.Display.Parts
             }
 
             // 投稿日時欄
-            DateTime dt = m_entryData.DateTimeData;
-            // Setting Value throws if dt falls outside the picker's MinDate and MaxDate range, for
-            // example the default DateTime of a new EntryData.
-            dateTimePicker.Value = dt;
+            // Setting Value throws if the date falls outside the picker's MinDate and MaxDate range,
+            // for example the default DateTime of a new EntryData.
+            dateTimePicker.Value = m_entryData.DateTimeData;
         }
 
         /// <summary>
@@ -153,9 +152,6 @@ namespace Editor.Display.Parts
         /// <param name="e"></param>
         private void saveButton_Click(object sender, EventArgs e)
         {
-            // This value is read but never used afterwards. A new save always creates a new file.
-            string strPath = DataManager._EntryData.FilePath;
-
             if (this.GetEntryData())
             {
                 if (!EntryFile.SetNewEntryData(DataManager._LoginData.LoginID, DataManager._EntryData))
@@ -418,7 +414,6 @@ namespace Editor.Display.Parts
 
         private void entryTextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys keyValue = e.KeyData;
         }
 
         private void sentenceButton_Click(object sender, EventArgs e)

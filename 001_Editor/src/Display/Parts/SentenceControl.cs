@@ -217,8 +217,6 @@ namespace Editor.Display.Parts
         {
             headerTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._HeaderFooterData._Header);
             footerTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._HeaderFooterData._Footer);
-            headerTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._HeaderFooterData._Header);
-            footerTextBox.Text = Proc.Common.AddBRLine(Proc.DataManager._HeaderFooterData._Footer);
             if (Proc.DataManager._HeaderFooterData._UseHeaderFlg == HeaderFooterData.UseFlg.Use)
             {
                 headerCheckBox.Checked = true;
