@@ -22,7 +22,7 @@ namespace Analyze
         {
             List<ThemeData> lstData = new List<ThemeData>();
             string[] tmp;
-            string[] t;
+            string[] strAttr;
             for (int i = 0; i < strHTML.Length; ++i)
             {
                 if (strHTML[i] == "<div id=\"contentsForm\">")
@@ -37,12 +37,12 @@ namespace Analyze
                         if (strInput == "input type=\"hidden\" name=\"theme_id\"")
                         {
                             ThemeData stData = new ThemeData();
-                            t = tmp[j].Split(new char[1] { '"' }, StringSplitOptions.RemoveEmptyEntries);
-                            stData.ThemeID = t[5];
+                            strAttr = tmp[j].Split(new char[1] { '"' }, StringSplitOptions.RemoveEmptyEntries);
+                            stData.ThemeID = strAttr[5];
                             // The theme name is taken from two tags after the theme_id input, as
                             // its sixth quote-delimited piece.
-                            t = tmp[j + 2].Split(new char[1] { '"' }, StringSplitOptions.RemoveEmptyEntries);
-                            stData.ThemeName = t[5];
+                            strAttr = tmp[j + 2].Split(new char[1] { '"' }, StringSplitOptions.RemoveEmptyEntries);
+                            stData.ThemeName = strAttr[5];
                             lstData.Add(stData);
                         }
                     }

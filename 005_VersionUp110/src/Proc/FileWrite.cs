@@ -130,7 +130,7 @@ namespace VersionUp1._1._0.Proc
         private static void SetXMLItem(List<XMLData> lstData, ref XmlDocument doc, ref XmlElement element)
         {
 
-            XmlElement _element;
+            XmlElement childElement;
 
             // Depth-first: each child is fully built, with attributes and its own children, before
             // being appended to its parent.
@@ -138,17 +138,17 @@ namespace VersionUp1._1._0.Proc
             {
 
                 //要素作成
-                _element = doc.CreateElement(sChild.NodeName);
+                childElement = doc.CreateElement(sChild.NodeName);
                 // InnerText escapes markup characters, so Data is stored as text and never parsed
                 // as XML.
-                _element.InnerText = sChild.Data;
+                childElement.InnerText = sChild.Data;
 
                 //属性があれば付ける
                 if (sChild.Attribute != null && sChild.Attribute.Count > 0)
                 {
                     foreach (string strKey in sChild.Attribute.Keys)
                     {
-                        _element.SetAttribute(strKey, sChild.Attribute[strKey]);
+                        childElement.SetAttribute(strKey, sChild.Attribute[strKey]);
                     }
                 }
 
@@ -156,11 +156,11 @@ namespace VersionUp1._1._0.Proc
                 if (sChild.ChildXMLData != null && sChild.ChildXMLData.Count > 0)
                 {
                     // Recurses into the new element. Nesting depth is bounded only by the data.
-                    SetXMLItem(sChild.ChildXMLData, ref doc, ref _element);
+                    SetXMLItem(sChild.ChildXMLData, ref doc, ref childElement);
                 }
 
                 //親要素に適応
-                element.AppendChild(_element);
+                element.AppendChild(childElement);
 
             }
         
