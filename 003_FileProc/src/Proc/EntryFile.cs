@@ -54,33 +54,8 @@ namespace FileProc.Proc
                 // Am/AmebaIDの取得
                 string[] strIdDirArray = strIdDirPaths[i].Split('\\', '/');
 
-                // ファイル/フォルダからファイル名を取得する
-                List<string> lstFile = getEntryFileList(strIdDirPaths[i]);
-
-                for (int j = 0; j < lstFile.Count; j++)
-                {
-                    string [] strData = new string[5];
-                    strData[(int)EntryIdx.AmebaID] = strIdDirArray[strIdDirArray.Length - 1];
-                    strData[(int)EntryIdx.FileName] = lstFile[j];
-
-                    // ファイル名を "-" で分割
-                    string[] strSplitArray = lstFile[j].Split(new char[] { '-' });
-
-                    // The last part is the date and the one before it the theme; any "-" before
-                    // those belongs to the title. A name with fewer than three parts is left out.
-                    if (strSplitArray.Length >= 3)
-                    {
-                        int iDate = strSplitArray.Length - 1;
-                        // A date part that is not 14 characters becomes an empty string, but the
-                        // entry is still listed.
-                        strSplitArray[iDate] = ConvertDateTime(strSplitArray[iDate], false);
-
-                        strData[(int)EntryIdx.Title] = string.Join("-", strSplitArray, 0, iDate - 1);
-                        strData[(int)EntryIdx.Theme] = strSplitArray[iDate - 1];
-                        strData[(int)EntryIdx.Date] = strSplitArray[iDate];
-                        lstData.Add(strData);
-                    }
-                }
+                // ID毎の記事リストを加える（ファイル名の分解はID指定の一覧と同じ）
+                lstData.AddRange(GetEntryList(strIdDirArray[strIdDirArray.Length - 1]));
             }
 
             return lstData;
@@ -103,9 +78,13 @@ namespace FileProc.Proc
                 // ファイル名を "-" で分割（題名の "-" は題名に含める）
                 string[] strSplitArray = lstFile[j].Split(new char[] { '-' });
 
+                // The last part is the date and the one before it the theme; any "-" before
+                // those belongs to the title. A name with fewer than three parts is left out.
                 if (strSplitArray.Length >= 3)
                 {
                     int iDate = strSplitArray.Length - 1;
+                    // A date part that is not 14 characters becomes an empty string, but the
+                    // entry is still listed.
                     strSplitArray[iDate] = ConvertDateTime(strSplitArray[iDate], false);
 
                     strData[(int)EntryIdx.Title] = string.Join("-", strSplitArray, 0, iDate - 1);
